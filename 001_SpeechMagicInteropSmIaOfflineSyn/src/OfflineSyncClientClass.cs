@@ -165,5 +165,7 @@ namespace SpeechMagic.Interop.SmIaOfflineSyncClient
 		[DispId(5)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public virtual extern void OpenWithConnection([In][MarshalAs(UnmanagedType.BStr)] string dataRoot, [In][MarshalAs(UnmanagedType.BStr)] string connectionString);
+
+		public virtual extern event SyncClientEvents_OnProgressEventHandler OnProgress;
 	}
 }

@@ -48,6 +48,8 @@ namespace SpeechMagic.Interop.SmIaCore {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetTextAroundCursor([In()] [MarshalAs(UnmanagedType.BStr)] string a_preceedingText, [In()] [MarshalAs(UnmanagedType.BStr)] string a_followingText);
+
+        public virtual extern event PseudoDocumentEvents_OnTextEventHandler OnText;
     }
 
     /// <summary>

@@ -135,6 +135,26 @@ namespace SpeechMagic.Interop.SmIaCore {
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ConfigurePlaybackDevice([In()] [MarshalAs(UnmanagedType.BStr)] string settings);
+
+        public virtual extern event SessionEvents_OnStateChangedEventHandler OnStateChanged;
+
+        public virtual extern event SessionEvents_OnCommandEventHandler OnCommand;
+
+        public virtual extern event SessionEvents_OnCommandFragmentEventHandler OnCommandFragment;
+
+        public virtual extern event SessionEvents_OnNonSpeechEventHandler OnNonSpeech;
+
+        public virtual extern event SessionEvents_OnPreviewEventHandler OnPreview;
+
+        public virtual extern event SessionEvents_OnErrorEventHandler OnError;
+
+        public virtual extern event SessionEvents_OnWarningEventHandler OnWarning;
+
+        public virtual extern event SessionEvents_OnNonVocalCommandEventHandler OnNonVocalCommand;
+
+        public virtual extern event SessionEvents_OnAudioStateChangedEventHandler OnAudioStateChanged;
+
+        public virtual extern event SessionEvents_OnAudioDeviceStateChangedEventHandler OnAudioDeviceStateChanged;
     }
 
     /// <summary>
