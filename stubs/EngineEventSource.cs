@@ -2,8 +2,10 @@
 // here; this object plays the part of one of its COM objects towards the interop libraries' event
 // providers: it serves one connection point for one source interface, keeps the sinks that the
 // providers advise, and calls them when its caller raises an event, as the engine does.
+// CreateProvider does the runtime's part, which Mono does not carry out for a COM class's event.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 
@@ -28,6 +30,18 @@ namespace SpeechMagic.Interop.Stubs
         {
             m_sourceInterface = a_sourceInterface;
             m_connectionPoint = new EngineConnectionPoint(a_sourceInterface.GUID);
+        }
+
+        /// <summary>
+        /// What the runtime does when a caller first adds a handler to a coclass event: reads the
+        /// ComEventInterface attribute of the _Event interface and creates the provider it names
+        /// over the COM object, here a new event source for the attribute's source interface.
+        /// </summary>
+        public static TEvents CreateProvider<TEvents>(out EngineEventSource a_source)
+        {
+            ComEventInterfaceAttribute attribute = (ComEventInterfaceAttribute)Attribute.GetCustomAttribute(typeof(TEvents), typeof(ComEventInterfaceAttribute));
+            a_source = new EngineEventSource(attribute.SourceInterface);
+            return (TEvents)Activator.CreateInstance(attribute.EventProvider, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { a_source }, null);
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace SpeechMagic.Interop.Tests
         public void OfflineSyncProgressReachesTheHandler()
         {
             EngineEventSource source;
-            Offline.SyncClientEvents_Event client = EventProviders.Create<Offline.SyncClientEvents_Event>(out source);
+            Offline.SyncClientEvents_Event client = EngineEventSource.CreateProvider<Offline.SyncClientEvents_Event>(out source);
             List<int> received = new List<int>();
             Offline.SyncClientEvents_OnProgressEventHandler handler = received.Add;
 
@@ -35,7 +35,7 @@ namespace SpeechMagic.Interop.Tests
         public void OnlineSyncProgressReachesTheHandler()
         {
             EngineEventSource source;
-            Online.SyncClientEvents_Event client = EventProviders.Create<Online.SyncClientEvents_Event>(out source);
+            Online.SyncClientEvents_Event client = EngineEventSource.CreateProvider<Online.SyncClientEvents_Event>(out source);
             List<int> received = new List<int>();
             Online.SyncClientEvents_OnProgressEventHandler handler = received.Add;
 
@@ -51,7 +51,7 @@ namespace SpeechMagic.Interop.Tests
         public void EachSessionEventReachesItsOwnHandlerOnly()
         {
             EngineEventSource source;
-            SessionEvents_Event session = EventProviders.Create<SessionEvents_Event>(out source);
+            SessionEvents_Event session = EngineEventSource.CreateProvider<SessionEvents_Event>(out source);
             List<string> received = new List<string>();
             SessionEvents_OnStateChangedEventHandler onStateChanged = a_state => received.Add("StateChanged " + a_state);
             SessionEvents_OnCommandEventHandler onCommand = (string a_grammar, string a_symbol, string a_text, double a_confidence, ref SSemanticAttribute[] a_attributes, ref string[] a_texts, ICommandManipulation a_manipulator) =>
@@ -121,7 +121,7 @@ namespace SpeechMagic.Interop.Tests
         public void PseudoDocumentTextReachesTheHandler()
         {
             EngineEventSource source;
-            PseudoDocumentEvents_Event document = EventProviders.Create<PseudoDocumentEvents_Event>(out source);
+            PseudoDocumentEvents_Event document = EngineEventSource.CreateProvider<PseudoDocumentEvents_Event>(out source);
             List<string> received = new List<string>();
             PseudoDocumentEvents_OnTextEventHandler handler = received.Add;
 

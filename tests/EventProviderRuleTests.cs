@@ -63,7 +63,7 @@ namespace SpeechMagic.Interop.Tests
         private static Subject Create<TEvents>(string a_event, Func<Action, Delegate> a_newHandler, Action<EngineEventSource> a_raise)
         {
             Subject subject = new Subject { Event = typeof(TEvents).GetEvent(a_event), NewHandler = a_newHandler };
-            subject.Provider = EventProviders.Create<TEvents>(out subject.Source);
+            subject.Provider = EngineEventSource.CreateProvider<TEvents>(out subject.Source);
             subject.Raise = () => a_raise(subject.Source);
             return subject;
         }
@@ -178,7 +178,7 @@ namespace SpeechMagic.Interop.Tests
         public void CommandArraysThatAHandlerReplacesReachTheEngineReplaced()
         {
             EngineEventSource source;
-            SessionEvents_Event session = EventProviders.Create<SessionEvents_Event>(out source);
+            SessionEvents_Event session = EngineEventSource.CreateProvider<SessionEvents_Event>(out source);
             SSemanticAttribute[] replacedAttributes = new SSemanticAttribute[3];
             string[] replacedTexts = { "right" };
             SessionEvents_OnCommandEventHandler handler = (string a_grammar, string a_symbol, string a_text, double a_confidence, ref SSemanticAttribute[] a_attributes, ref string[] a_texts, ICommandManipulation a_manipulator) =>
