@@ -43,7 +43,7 @@ namespace Zentevik.GALNENIA.SmIaOnlineSyncClient
                 System.Threading.Monitor.Enter(this);
                 try
                 {
-                    int len = m_aEventSinkHelpers.Count;
+                    int len = ((m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0);
                     for (int i = 0; (i < len); i = (i + 1))
                     {
                         SyncClientEvents_SinkHelper tmpSinkHelper = ((SyncClientEvents_SinkHelper)(m_aEventSinkHelpers[i]));

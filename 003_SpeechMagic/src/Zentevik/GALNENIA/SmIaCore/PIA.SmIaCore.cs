@@ -210,11 +210,10 @@ namespace Zentevik.GALNENIA.SmIaCore
 				System.Threading.Monitor.Enter(this);
 				try
 				{
-					// Reads m_aEventSinkHelpers without a null check, and the field is only
-					// created by Init. Removing before any add, or after the last helper has been
-					// released, dereferences null rather than reaching the empty-list return
-					// below.
-					int count = m_aEventSinkHelpers.Count;
+					// m_aEventSinkHelpers is only created by Init. Before any add, or after the
+					// last helper has been released, it is null and counts as empty, so the
+					// remove reaches the empty-list return below.
+					int count = (m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0;
 					int num = 0;
 					if (0 >= count)
 					{
@@ -283,7 +282,7 @@ namespace Zentevik.GALNENIA.SmIaCore
 				System.Threading.Monitor.Enter(this);
 				try
 				{
-					int count = m_aEventSinkHelpers.Count;
+					int count = (m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0;
 					int num = 0;
 					if (0 >= count)
 					{
@@ -346,7 +345,7 @@ namespace Zentevik.GALNENIA.SmIaCore
 				System.Threading.Monitor.Enter(this);
 				try
 				{
-					int count = m_aEventSinkHelpers.Count;
+					int count = (m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0;
 					int num = 0;
 					if (0 >= count)
 					{
@@ -409,7 +408,7 @@ namespace Zentevik.GALNENIA.SmIaCore
 				System.Threading.Monitor.Enter(this);
 				try
 				{
-					int count = m_aEventSinkHelpers.Count;
+					int count = (m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0;
 					int num = 0;
 					if (0 >= count)
 					{
@@ -472,7 +471,7 @@ namespace Zentevik.GALNENIA.SmIaCore
 				System.Threading.Monitor.Enter(this);
 				try
 				{
-					int count = m_aEventSinkHelpers.Count;
+					int count = (m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0;
 					int num = 0;
 					if (0 >= count)
 					{
@@ -535,7 +534,7 @@ namespace Zentevik.GALNENIA.SmIaCore
 				System.Threading.Monitor.Enter(this);
 				try
 				{
-					int count = m_aEventSinkHelpers.Count;
+					int count = (m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0;
 					int num = 0;
 					if (0 >= count)
 					{
@@ -598,7 +597,7 @@ namespace Zentevik.GALNENIA.SmIaCore
 				System.Threading.Monitor.Enter(this);
 				try
 				{
-					int count = m_aEventSinkHelpers.Count;
+					int count = (m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0;
 					int num = 0;
 					if (0 >= count)
 					{
@@ -661,7 +660,7 @@ namespace Zentevik.GALNENIA.SmIaCore
 				System.Threading.Monitor.Enter(this);
 				try
 				{
-					int count = m_aEventSinkHelpers.Count;
+					int count = (m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0;
 					int num = 0;
 					if (0 >= count)
 					{
@@ -724,7 +723,7 @@ namespace Zentevik.GALNENIA.SmIaCore
 				System.Threading.Monitor.Enter(this);
 				try
 				{
-					int count = m_aEventSinkHelpers.Count;
+					int count = (m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0;
 					int num = 0;
 					if (0 >= count)
 					{
@@ -874,7 +873,7 @@ namespace Zentevik.GALNENIA.SmIaCore
 				System.Threading.Monitor.Enter(this);
 				try
 				{
-					int count = m_aEventSinkHelpers.Count;
+					int count = (m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0;
 					int num = 0;
 					if (0 >= count)
 					{
