@@ -44,11 +44,11 @@ namespace SpeechMagic.Interop.SmIaCore {
     /// <summary>
     ///Called when the command source state has changed.
     ///</summary>
-    public void OnStateChanged(SpeechMagic.Interop.SmIaCore.SessionState a) {
+    public void OnStateChanged(SpeechMagic.Interop.SmIaCore.SessionState newState) {
           // If no handler is set for this event, the call returns without doing anything. Every
           // forwarding method below follows the same rule.
           if ((m_OnStateChangedDelegate != null)) {
-            m_OnStateChangedDelegate(a);
+            m_OnStateChangedDelegate(newState);
             return;
           }
     }
@@ -56,11 +56,11 @@ namespace SpeechMagic.Interop.SmIaCore {
     /// <summary>
     ///Called when a command has been recognized by the command source.
     ///</summary>
-    public void OnCommand(string a, string b, string c, double d, ref SpeechMagic.Interop.SmIa.SSemanticAttribute[] e, ref string[] f, SpeechMagic.Interop.SmIa.ICommandManipulation g) {
+    public void OnCommand(string grammar, string symbol, string commandText, double confidence, ref SpeechMagic.Interop.SmIa.SSemanticAttribute[] semanticAttributes, ref string[] textNonterminalTexts, SpeechMagic.Interop.SmIa.ICommandManipulation commandManipulator) {
           // The attribute and string arrays are passed by ref, so a handler that replaces them
           // hands the new arrays back to the caller.
           if ((m_OnCommandDelegate != null)) {
-            m_OnCommandDelegate(a, b, c, d, ref e, ref f, g);
+            m_OnCommandDelegate(grammar, symbol, commandText, confidence, ref semanticAttributes, ref textNonterminalTexts, commandManipulator);
             return;
           }
     }
@@ -69,9 +69,9 @@ namespace SpeechMagic.Interop.SmIaCore {
     ///This callback notifies an Application of an already recognized fragment of a command, but
     ///the command is not yet complete.
     ///</summary>
-    public void OnCommandFragment(string a) {
+    public void OnCommandFragment(string text) {
           if ((m_OnCommandFragmentDelegate != null)) {
-            m_OnCommandFragmentDelegate(a);
+            m_OnCommandFragmentDelegate(text);
             return;
           }
     }
@@ -86,9 +86,9 @@ namespace SpeechMagic.Interop.SmIaCore {
     /// <summary>
     ///Called when there is new text in the document (for preview only).
     ///</summary>
-    public void OnPreview(string a) {
+    public void OnPreview(string text) {
           if ((m_OnPreviewDelegate != null)) {
-            m_OnPreviewDelegate(a);
+            m_OnPreviewDelegate(text);
             return;
           }
     }
@@ -96,9 +96,9 @@ namespace SpeechMagic.Interop.SmIaCore {
     /// <summary>
     ///Called when there has been an error during remote access to the command source.
     ///</summary>
-    public void OnError(int a) {
+    public void OnError(int errorCode) {
           if ((m_OnErrorDelegate != null)) {
-            m_OnErrorDelegate(a);
+            m_OnErrorDelegate(errorCode);
             return;
           }
     }
@@ -107,16 +107,16 @@ namespace SpeechMagic.Interop.SmIaCore {
     ///Called when there has been some kind of an error during remote access to the
     ///command source that could be recovered from automatically.
     ///</summary>
-    public void OnWarning(int a) {
+    public void OnWarning(int errorCode) {
           if ((m_OnWarningDelegate != null)) {
-            m_OnWarningDelegate(a);
+            m_OnWarningDelegate(errorCode);
             return;
           }
     }
     
-    public void OnNonVocalCommand(int a) {
+    public void OnNonVocalCommand(int commandIdentifier) {
           if ((m_OnNonVocalCommandDelegate != null)) {
-            m_OnNonVocalCommandDelegate(a);
+            m_OnNonVocalCommandDelegate(commandIdentifier);
             return;
           }
     }
@@ -124,9 +124,9 @@ namespace SpeechMagic.Interop.SmIaCore {
     /// <summary>
     ///Called when the audio state has been changed.
     ///</summary>
-    public void OnAudioStateChanged(SpeechMagic.Interop.SmIa.AudioState a) {
+    public void OnAudioStateChanged(SpeechMagic.Interop.SmIa.AudioState newAudioState) {
           if ((m_OnAudioStateChangedDelegate != null)) {
-            m_OnAudioStateChangedDelegate(a);
+            m_OnAudioStateChangedDelegate(newAudioState);
             return;
           }
     }
@@ -134,9 +134,9 @@ namespace SpeechMagic.Interop.SmIaCore {
     /// <summary>
     ///Called when the audio device state has been changed.
     ///</summary>
-    public void OnAudioDeviceStateChanged(SpeechMagic.Interop.SmIa.AudioDeviceState a) {
+    public void OnAudioDeviceStateChanged(SpeechMagic.Interop.SmIa.AudioDeviceState newAudioState) {
           if ((m_OnAudioDeviceStateChangedDelegate != null)) {
-            m_OnAudioDeviceStateChangedDelegate(a);
+            m_OnAudioDeviceStateChangedDelegate(newAudioState);
             return;
           }
     }
@@ -864,9 +864,9 @@ namespace SpeechMagic.Interop.SmIaCore {
     /// <summary>
     ///Called when there is new text in the document (for preview only).
     ///</summary>
-    public void OnText(string a) {
+    public void OnText(string a_recognizedText) {
           if ((m_OnTextDelegate != null)) {
-            m_OnTextDelegate(a);
+            m_OnTextDelegate(a_recognizedText);
             return;
           }
     }

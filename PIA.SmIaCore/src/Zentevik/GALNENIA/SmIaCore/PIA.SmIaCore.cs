@@ -90,14 +90,14 @@ namespace Zentevik.GALNENIA.SmIaCore
 		}
 
 		/// <summary>
-		/// attributes and arguments are passed by reference straight through to the handler, so any
-		/// array a handler assigns goes back to the native caller.
+		/// semanticAttributes and textNonterminalTexts are passed by reference straight through to the
+		/// handler, so any array a handler assigns goes back to the native caller.
 		/// </summary>
-		public void OnCommand(string command, string recognizedText, string commandSet, double confidence, ref SSemanticAttribute[] attributes, ref string[] arguments, ICommandManipulation manipulation)
+		public void OnCommand(string grammar, string symbol, string commandText, double confidence, ref SSemanticAttribute[] semanticAttributes, ref string[] textNonterminalTexts, ICommandManipulation commandManipulator)
 		{
 			if (m_OnCommandDelegate != null)
 			{
-				m_OnCommandDelegate(command, recognizedText, commandSet, confidence, ref attributes, ref arguments, manipulation);
+				m_OnCommandDelegate(grammar, symbol, commandText, confidence, ref semanticAttributes, ref textNonterminalTexts, commandManipulator);
 			}
 		}
 
@@ -214,20 +214,20 @@ namespace Zentevik.GALNENIA.SmIaCore
 					// last helper has been released, it is null and counts as empty, so the
 					// remove reaches the empty-list return below.
 					int count = (m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0;
-					int num = 0;
+					int index = 0;
 					if (0 >= count)
 					{
 						return;
 					}
 					while (true)
 					{
-						SessionEvents_SinkHelper sessionEvents_SinkHelper = (SessionEvents_SinkHelper)m_aEventSinkHelpers[num];
+						SessionEvents_SinkHelper sessionEvents_SinkHelper = (SessionEvents_SinkHelper)m_aEventSinkHelpers[index];
 						// Only a helper whose delegate for this event equals value is matched, and
 						// the loop stops at the first match. Adding the same handler twice creates
 						// two helpers with two cookies, so it must be removed twice.
 						if (sessionEvents_SinkHelper.m_OnAudioStateChangedDelegate != null && sessionEvents_SinkHelper.m_OnAudioStateChangedDelegate.Equals(value))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
+							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(sessionEvents_SinkHelper.m_dwCookie);
 							// count was taken before RemoveAt, so count <= 1 means the helper just
 							// removed was the last one. Releasing the connection point and nulling
@@ -240,8 +240,8 @@ namespace Zentevik.GALNENIA.SmIaCore
 							}
 							break;
 						}
-						num++;
-						if (num >= count)
+						index++;
+						if (index >= count)
 						{
 							break;
 						}
@@ -283,17 +283,17 @@ namespace Zentevik.GALNENIA.SmIaCore
 				try
 				{
 					int count = (m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0;
-					int num = 0;
+					int index = 0;
 					if (0 >= count)
 					{
 						return;
 					}
 					while (true)
 					{
-						SessionEvents_SinkHelper sessionEvents_SinkHelper = (SessionEvents_SinkHelper)m_aEventSinkHelpers[num];
+						SessionEvents_SinkHelper sessionEvents_SinkHelper = (SessionEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (sessionEvents_SinkHelper.m_OnNonVocalCommandDelegate != null && sessionEvents_SinkHelper.m_OnNonVocalCommandDelegate.Equals(value))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
+							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(sessionEvents_SinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
@@ -303,8 +303,8 @@ namespace Zentevik.GALNENIA.SmIaCore
 							}
 							break;
 						}
-						num++;
-						if (num >= count)
+						index++;
+						if (index >= count)
 						{
 							break;
 						}
@@ -346,17 +346,17 @@ namespace Zentevik.GALNENIA.SmIaCore
 				try
 				{
 					int count = (m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0;
-					int num = 0;
+					int index = 0;
 					if (0 >= count)
 					{
 						return;
 					}
 					while (true)
 					{
-						SessionEvents_SinkHelper sessionEvents_SinkHelper = (SessionEvents_SinkHelper)m_aEventSinkHelpers[num];
+						SessionEvents_SinkHelper sessionEvents_SinkHelper = (SessionEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (sessionEvents_SinkHelper.m_OnWarningDelegate != null && sessionEvents_SinkHelper.m_OnWarningDelegate.Equals(value))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
+							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(sessionEvents_SinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
@@ -366,8 +366,8 @@ namespace Zentevik.GALNENIA.SmIaCore
 							}
 							break;
 						}
-						num++;
-						if (num >= count)
+						index++;
+						if (index >= count)
 						{
 							break;
 						}
@@ -409,17 +409,17 @@ namespace Zentevik.GALNENIA.SmIaCore
 				try
 				{
 					int count = (m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0;
-					int num = 0;
+					int index = 0;
 					if (0 >= count)
 					{
 						return;
 					}
 					while (true)
 					{
-						SessionEvents_SinkHelper sessionEvents_SinkHelper = (SessionEvents_SinkHelper)m_aEventSinkHelpers[num];
+						SessionEvents_SinkHelper sessionEvents_SinkHelper = (SessionEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (sessionEvents_SinkHelper.m_OnErrorDelegate != null && sessionEvents_SinkHelper.m_OnErrorDelegate.Equals(value))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
+							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(sessionEvents_SinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
@@ -429,8 +429,8 @@ namespace Zentevik.GALNENIA.SmIaCore
 							}
 							break;
 						}
-						num++;
-						if (num >= count)
+						index++;
+						if (index >= count)
 						{
 							break;
 						}
@@ -472,17 +472,17 @@ namespace Zentevik.GALNENIA.SmIaCore
 				try
 				{
 					int count = (m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0;
-					int num = 0;
+					int index = 0;
 					if (0 >= count)
 					{
 						return;
 					}
 					while (true)
 					{
-						SessionEvents_SinkHelper sessionEvents_SinkHelper = (SessionEvents_SinkHelper)m_aEventSinkHelpers[num];
+						SessionEvents_SinkHelper sessionEvents_SinkHelper = (SessionEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (sessionEvents_SinkHelper.m_OnPreviewDelegate != null && sessionEvents_SinkHelper.m_OnPreviewDelegate.Equals(value))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
+							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(sessionEvents_SinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
@@ -492,8 +492,8 @@ namespace Zentevik.GALNENIA.SmIaCore
 							}
 							break;
 						}
-						num++;
-						if (num >= count)
+						index++;
+						if (index >= count)
 						{
 							break;
 						}
@@ -535,17 +535,17 @@ namespace Zentevik.GALNENIA.SmIaCore
 				try
 				{
 					int count = (m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0;
-					int num = 0;
+					int index = 0;
 					if (0 >= count)
 					{
 						return;
 					}
 					while (true)
 					{
-						SessionEvents_SinkHelper sessionEvents_SinkHelper = (SessionEvents_SinkHelper)m_aEventSinkHelpers[num];
+						SessionEvents_SinkHelper sessionEvents_SinkHelper = (SessionEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (sessionEvents_SinkHelper.m_OnNonSpeechDelegate != null && sessionEvents_SinkHelper.m_OnNonSpeechDelegate.Equals(value))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
+							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(sessionEvents_SinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
@@ -555,8 +555,8 @@ namespace Zentevik.GALNENIA.SmIaCore
 							}
 							break;
 						}
-						num++;
-						if (num >= count)
+						index++;
+						if (index >= count)
 						{
 							break;
 						}
@@ -598,17 +598,17 @@ namespace Zentevik.GALNENIA.SmIaCore
 				try
 				{
 					int count = (m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0;
-					int num = 0;
+					int index = 0;
 					if (0 >= count)
 					{
 						return;
 					}
 					while (true)
 					{
-						SessionEvents_SinkHelper sessionEvents_SinkHelper = (SessionEvents_SinkHelper)m_aEventSinkHelpers[num];
+						SessionEvents_SinkHelper sessionEvents_SinkHelper = (SessionEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (sessionEvents_SinkHelper.m_OnCommandFragmentDelegate != null && sessionEvents_SinkHelper.m_OnCommandFragmentDelegate.Equals(value))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
+							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(sessionEvents_SinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
@@ -618,8 +618,8 @@ namespace Zentevik.GALNENIA.SmIaCore
 							}
 							break;
 						}
-						num++;
-						if (num >= count)
+						index++;
+						if (index >= count)
 						{
 							break;
 						}
@@ -661,17 +661,17 @@ namespace Zentevik.GALNENIA.SmIaCore
 				try
 				{
 					int count = (m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0;
-					int num = 0;
+					int index = 0;
 					if (0 >= count)
 					{
 						return;
 					}
 					while (true)
 					{
-						SessionEvents_SinkHelper sessionEvents_SinkHelper = (SessionEvents_SinkHelper)m_aEventSinkHelpers[num];
+						SessionEvents_SinkHelper sessionEvents_SinkHelper = (SessionEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (sessionEvents_SinkHelper.m_OnCommandDelegate != null && sessionEvents_SinkHelper.m_OnCommandDelegate.Equals(value))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
+							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(sessionEvents_SinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
@@ -681,8 +681,8 @@ namespace Zentevik.GALNENIA.SmIaCore
 							}
 							break;
 						}
-						num++;
-						if (num >= count)
+						index++;
+						if (index >= count)
 						{
 							break;
 						}
@@ -724,17 +724,17 @@ namespace Zentevik.GALNENIA.SmIaCore
 				try
 				{
 					int count = (m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0;
-					int num = 0;
+					int index = 0;
 					if (0 >= count)
 					{
 						return;
 					}
 					while (true)
 					{
-						SessionEvents_SinkHelper sessionEvents_SinkHelper = (SessionEvents_SinkHelper)m_aEventSinkHelpers[num];
+						SessionEvents_SinkHelper sessionEvents_SinkHelper = (SessionEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (sessionEvents_SinkHelper.m_OnStateChangedDelegate != null && sessionEvents_SinkHelper.m_OnStateChangedDelegate.Equals(value))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
+							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(sessionEvents_SinkHelper.m_dwCookie);
 							if (count <= 1)
 							{
@@ -744,8 +744,8 @@ namespace Zentevik.GALNENIA.SmIaCore
 							}
 							break;
 						}
-						num++;
-						if (num >= count)
+						index++;
+						if (index >= count)
 						{
 							break;
 						}
@@ -874,17 +874,17 @@ namespace Zentevik.GALNENIA.SmIaCore
 				try
 				{
 					int count = (m_aEventSinkHelpers != null) ? m_aEventSinkHelpers.Count : 0;
-					int num = 0;
+					int index = 0;
 					if (0 >= count)
 					{
 						return;
 					}
 					while (true)
 					{
-						PseudoDocumentEvents_SinkHelper pseudoDocumentEvents_SinkHelper = (PseudoDocumentEvents_SinkHelper)m_aEventSinkHelpers[num];
+						PseudoDocumentEvents_SinkHelper pseudoDocumentEvents_SinkHelper = (PseudoDocumentEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (pseudoDocumentEvents_SinkHelper.m_OnTextDelegate != null && pseudoDocumentEvents_SinkHelper.m_OnTextDelegate.Equals(value))
 						{
-							m_aEventSinkHelpers.RemoveAt(num);
+							m_aEventSinkHelpers.RemoveAt(index);
 							m_ConnectionPoint.Unadvise(pseudoDocumentEvents_SinkHelper.m_dwCookie);
 							// count was read before the removal, so this branch runs when the last
 							// helper is gone. It releases the connection point so that a later add
@@ -897,8 +897,8 @@ namespace Zentevik.GALNENIA.SmIaCore
 							}
 							break;
 						}
-						num++;
-						if (num >= count)
+						index++;
+						if (index >= count)
 						{
 							break;
 						}

@@ -13,11 +13,11 @@ namespace Zentevik.GALNENIA.SmIaOnlineSyncClient
         }
         public int m_dwCookie;
         public SyncClientEvents_OnProgressEventHandler m_OnProgressDelegate;
-        public void OnProgress(int a)
+        public void OnProgress(int progress)
         {
             if (m_OnProgressDelegate != null)
             {
-                m_OnProgressDelegate(a);
+                m_OnProgressDelegate(progress);
                 return;
             }
         }
