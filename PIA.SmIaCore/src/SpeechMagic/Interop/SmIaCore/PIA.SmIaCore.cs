@@ -8,7 +8,7 @@ namespace SpeechMagic.Interop.SmIaCore {
   /// subscription, and it forwards each incoming call to whichever delegate field is set.
   /// </summary>
   [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-  [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)))]
+  [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
   public sealed class SessionEvents_SinkHelper : SpeechMagic.Interop.SmIaCore.SessionEvents {
     
     /// <summary>
@@ -207,7 +207,7 @@ namespace SpeechMagic.Interop.SmIaCore {
                 192, 
                 214});
       ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref recvInterfaceGuid, out tmp);
-      this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+      this.m_ConnectionPoint = tmp;
       this.m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
     
@@ -848,7 +848,7 @@ namespace SpeechMagic.Interop.SmIaCore {
   /// handler.
   /// </summary>
   [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-  [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)))]
+  [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
   public sealed class PseudoDocumentEvents_SinkHelper : SpeechMagic.Interop.SmIa.PseudoDocumentEvents {
     
     /// <summary>
@@ -919,7 +919,7 @@ namespace SpeechMagic.Interop.SmIaCore {
                 192, 
                 214});
       ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref recvInterfaceGuid, out tmp);
-      this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+      this.m_ConnectionPoint = tmp;
       this.m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
     

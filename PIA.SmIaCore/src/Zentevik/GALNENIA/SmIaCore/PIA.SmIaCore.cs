@@ -165,7 +165,7 @@ namespace Zentevik.GALNENIA.SmIaCore
 			});
 			// Whatever FindConnectionPoint returns is kept as is, with no check for null.
 			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ppCP);
-			m_ConnectionPoint = (UCOMIConnectionPoint)ppCP;
+			m_ConnectionPoint = ppCP;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -839,7 +839,7 @@ namespace Zentevik.GALNENIA.SmIaCore
 				236
 			});
 			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ppCP);
-			m_ConnectionPoint = (UCOMIConnectionPoint)ppCP;
+			m_ConnectionPoint = ppCP;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 

@@ -448,7 +448,7 @@ namespace Zentevik.GALNENIA.SmIaCore {
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("1E0AE021-8DE6-11D8-A869-0002A58642EC")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4304)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface ISession {
         /// <summary>
         /// interfaceGuid is passed by reference as a GUID. The result is an IDispatch object, so
@@ -485,7 +485,7 @@ namespace Zentevik.GALNENIA.SmIaCore {
     /// CLSID {1E0AE030-8DE6-11D8-A869-0002A58642EC}
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.GuidAttribute("1E0AE030-8DE6-11D8-A869-0002A58642EC")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class InterActiveCoreClass : IInterActiveCore, InterActiveCore, Zentevik.GALNENIA.SmIa.ILogConfiguration, Zentevik.GALNENIA.SmIa.IProcessInfo {

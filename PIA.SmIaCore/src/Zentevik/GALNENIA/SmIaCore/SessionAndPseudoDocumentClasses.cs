@@ -59,11 +59,11 @@ namespace Zentevik.GALNENIA.SmIaCore
 
 
     /// <summary>
-    /// ClassInterface((short) 0) means no class interface is generated; all calls go through the
+    /// ClassInterfaceType.None means no class interface is generated; all calls go through the
     /// implemented interfaces, and the extern members below are bound by the runtime.
     /// </summary>
     [Guid("1E0AE034-8DE6-11D8-A869-0002A58642EC")]
-    [ComImport, ClassInterface((short) 0), TypeLibType((short) 2)]
+    [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class PhoneticTranscriberClass : Zentevik.GALNENIA.SmIa.IPhoneticTranscriber, PhoneticTranscriber, Zentevik.GALNENIA.SmIa.IProcessInfo
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -99,7 +99,7 @@ namespace Zentevik.GALNENIA.SmIaCore
     /// name of the assembly that defines PseudoDocumentEvents; otherwise the runtime cannot find
     /// the source interface and event hookup fails.
     /// </summary>
-    [Guid("1E0AE057-8DE6-11D8-A869-0002A58642EC"), ClassInterface((short) 0), ComSourceInterfaces("Zentevik.GALNENIA.SmIa.PseudoDocumentEvents, PIA.SmIa, Version=4.7.0.0, Culture=neutral, PublicKeyToken=7ab515a4ec68052d\0\0"), ComImport]
+    [Guid("1E0AE057-8DE6-11D8-A869-0002A58642EC"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("Zentevik.GALNENIA.SmIa.PseudoDocumentEvents, PIA.SmIa, Version=4.7.0.0, Culture=neutral, PublicKeyToken=7ab515a4ec68052d\0\0"), ComImport]
     public class PseudoDocumentClass : Zentevik.GALNENIA.SmIa.IDocument, PseudoDocument, PseudoDocumentEvents_Event, Zentevik.GALNENIA.SmIa.IPseudoDocument
     {
         /// <summary>
@@ -183,7 +183,7 @@ namespace Zentevik.GALNENIA.SmIaCore
     /// Unlike PseudoDocumentClass, the event source here is named without an assembly, so
     /// SessionEvents is looked up in this same assembly and must stay in this namespace.
     /// </summary>
-    [Guid("1E0AE031-8DE6-11D8-A869-0002A58642EC"), ComImport, TypeLibType((short) 2), ClassInterface((short) 0), ComSourceInterfaces("Zentevik.GALNENIA.SmIaCore.SessionEvents\0\0")]
+    [Guid("1E0AE031-8DE6-11D8-A869-0002A58642EC"), ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("Zentevik.GALNENIA.SmIaCore.SessionEvents\0\0")]
     public class SessionClass : ISession, Session, SessionEvents_Event, Zentevik.GALNENIA.SmIa.IAudio, Zentevik.GALNENIA.SmIa.IProcessInfo
     {
         /// <summary>
@@ -257,7 +257,7 @@ namespace Zentevik.GALNENIA.SmIaCore
     /// Dispatch-only source interface: the engine calls these members by DispId, so the DispIds,
     /// not the declaration order, must stay the same as in the type library.
     /// </summary>
-    [TypeLibType((short) 0x1080), InterfaceType((short) 2), Guid("1E0AE080-8DE6-11D8-A869-0002A58642EC"), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("1E0AE080-8DE6-11D8-A869-0002A58642EC"), ComImport]
     public interface SessionEvents
     {
         [DispId(0x65), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

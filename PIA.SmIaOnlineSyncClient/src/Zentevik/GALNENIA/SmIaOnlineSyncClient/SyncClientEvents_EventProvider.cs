@@ -15,7 +15,7 @@ namespace Zentevik.GALNENIA.SmIaOnlineSyncClient
             UCOMIConnectionPoint tmpConnectionPoint = null;
             Guid tmpIID = new System.Guid("1E0AE041-8DE6-11D8-A869-0002A58642EC");
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = (UCOMIConnectionPoint)tmpConnectionPoint;
+            m_ConnectionPoint = tmpConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         public event SyncClientEvents_OnProgressEventHandler OnProgress
